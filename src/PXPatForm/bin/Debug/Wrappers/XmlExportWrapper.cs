@@ -1,0 +1,50 @@
+using System;
+
+internal partial class XmlExportWrapper : IXmlExportWrapper
+{
+    private XmlExport.CXmlExport instance;
+
+    internal static IXmlExportWrapper Create()
+    {
+        return new XmlExportWrapper();
+    }
+
+    internal static IXmlExportWrapper Create(string errorLogFile)
+    {
+        return new XmlExportWrapper(errorLogFile);
+    }
+
+    internal static void Destroy(IXmlExportWrapper instance)
+    {
+        IDisposable disposable = instance as IDisposable;
+        if (disposable != null)
+        {
+            disposable.Dispose();
+        }
+    }
+
+    public void SaveXmlDocument()
+    {
+        instance.SaveXmlDocument();
+    }
+
+    public void SetReportData(int reportSection)
+    {
+        instance.SetReportData(reportSection);
+    }
+
+    public void SetReportDetailData()
+    {
+        instance.SetReportDetailData();
+    }
+
+    public void SetReportFooterData()
+    {
+        instance.SetReportFooterData();
+    }
+
+    public void DeleteFiles()
+    {
+        instance.DeleteFiles();
+    }
+}
