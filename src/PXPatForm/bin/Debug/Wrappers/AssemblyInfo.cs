@@ -21,3 +21,5 @@ using System.Security;
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: SecurityRules(SecurityRuleSet.Level1)]
 [assembly: Guid("0b3f9711-aaec-46dd-b635-6c7f7070517b")]
+[assembly: InternalsVisibleTo("WrapperManaged3.Tests")]
+[assembly: InternalsVisibleTo("Example")]

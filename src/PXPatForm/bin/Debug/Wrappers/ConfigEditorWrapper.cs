@@ -1,10 +1,17 @@
 using System;
 
-internal partial class ConfigEditorWrapper : IConfigEditorWrapper
+internal partial class ConfigEditorWrapper : IConfigEditorWrapper, IDisposable
 {
     private PxUtils.ConfigEditor instance;
     private ConfigEditorCallbacks callbacks;
     private IConfigEditorCallbacks parent;
+
+    internal ConfigEditorWrapper(IConfigEditorCallbacks parent)
+    {
+        this.parent = parent;
+        callbacks = new ConfigEditorCallbacks(parent);
+        instance = new PxUtils.ConfigEditor();
+    }
 
     internal static IConfigEditorWrapper Create(IConfigEditorCallbacks parent)
     {
@@ -49,5 +56,10 @@ internal partial class ConfigEditorWrapper : IConfigEditorWrapper
     public bool ApplyChanges()
     {
         return instance.ApplyChanges();
+    }
+
+    public void Dispose()
+    {
+        instance.Dispose();
     }
 }

@@ -6,10 +6,12 @@ using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using System.Windows.Media;
 
-internal unsafe partial class DataTableWrapper : IDataTableWrapper
+internal unsafe partial class DataTableWrapper : IDataTableWrapper, IDisposable
 {
     private const int WmGetDlgCode = 135;
     private const int DlgcWantAllInput = 135;
+    private const int WsChild = 0x40000000;
+    private const int WsVisible = 0x10000000;
 
     private const int AptDsptimeOffset = 10;
     private const int AptChairOffset = 20;
@@ -24,6 +26,15 @@ internal unsafe partial class DataTableWrapper : IDataTableWrapper
     protected WPFControls.DataTable dataTable;
     protected IntPtr hwnd;
     protected HwndSource hwndSource;
+
+    internal DataTableWrapper(WPFControls.DataTable dataTable, IntPtr parent, int x, int y, int width, int height)
+    {
+        this.dataTable = dataTable;
+        hwndSource = new HwndSource(0, WsChild | WsVisible, 0, x, y, width, height, "DataTable", parent);
+        hwndSource.AddHook(DialogCodeHook);
+        hwndSource.RootVisual = dataTable;
+        hwnd = hwndSource.Handle;
+    }
 
     internal static void Destroy(IDataTableWrapper instance)
     {
@@ -330,10 +341,20 @@ internal unsafe partial class DataTableWrapper : IDataTableWrapper
     {
         dataTable.EnableDispatcher();
     }
+
+    public void Dispose()
+    {
+        hwndSource.Dispose();
+    }
 }
 
 internal unsafe partial class DDDataTableWrapper : DataTableWrapper, IDDDataTableWrapper
 {
+    internal DDDataTableWrapper(WPFControls.DataTable dataTable, IntPtr parent, int x, int y, int width, int height)
+        : base(dataTable, parent, x, y, width, height)
+    {
+    }
+
     internal static IDDDataTableWrapper Create(IntPtr parent, int x, int y, int width, int height)
     {
         try
@@ -445,6 +466,12 @@ internal unsafe partial class SchedulerDataTableWrapper : DDDataTableWrapper, IS
 {
     private SchedulerDataTableCallbacks callbacks;
 
+    internal SchedulerDataTableWrapper(WPFControls.DataTable dataTable, IntPtr parent, ISchedulerDataTableCallbacks dtc, int x, int y, int width, int height)
+        : base(dataTable, parent, x, y, width, height)
+    {
+        callbacks = new SchedulerDataTableCallbacks(dtc);
+    }
+
     internal static ISchedulerDataTableWrapper Create(IntPtr parent, ISchedulerDataTableCallbacks dtc, int x, int y, int width, int height)
     {
         try
@@ -481,6 +508,12 @@ internal unsafe partial class SchedulerDataTableWrapper : DDDataTableWrapper, IS
 internal unsafe partial class WkDayTitleDataTableWrapper : DataTableWrapper, IWkDayTitleDataTableWrapper
 {
     private WkDayTitleDataTableCallbacks callbacks;
+
+    internal WkDayTitleDataTableWrapper(WPFControls.DataTable dataTable, IntPtr parent, IWkDayTitleDataTableCallbacks dtc, int x, int y, int width, int height)
+        : base(dataTable, parent, x, y, width, height)
+    {
+        callbacks = new WkDayTitleDataTableCallbacks(dtc);
+    }
 
     internal static IWkDayTitleDataTableWrapper Create(IntPtr parent, IWkDayTitleDataTableCallbacks dtc, int x, int y, int width, int height)
     {

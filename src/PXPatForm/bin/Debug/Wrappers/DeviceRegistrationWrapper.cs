@@ -1,8 +1,13 @@
 using System;
 
-internal partial class DeviceRegistrationWrapper : IDeviceRegistrationWrapper
+internal partial class DeviceRegistrationWrapper : IDeviceRegistrationWrapper, IDisposable
 {
     private WCFLib.SBaseConnect serviceDevice;
+
+    internal DeviceRegistrationWrapper(string serviceAddress, string clientAddress)
+    {
+        serviceDevice = new WCFLib.SBaseConnect(serviceAddress, clientAddress);
+    }
 
     internal static IDeviceRegistrationWrapper Create(string serviceAddress, string clientAddress)
     {
@@ -16,5 +21,10 @@ internal partial class DeviceRegistrationWrapper : IDeviceRegistrationWrapper
         {
             disposable.Dispose();
         }
+    }
+
+    public void Dispose()
+    {
+        serviceDevice.Dispose();
     }
 }

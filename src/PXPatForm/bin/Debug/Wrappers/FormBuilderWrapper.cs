@@ -1,9 +1,19 @@
 using System;
 
-internal partial class FormBuilderWrapper : IFormBuilderWrapper
+internal partial class FormBuilderWrapper : IFormBuilderWrapper, IDisposable
 {
     private FormBuilder.PXFormBuilder instance;
     private PatFormUtil patFormUtil;
+
+    internal FormBuilderWrapper()
+    {
+        instance = new FormBuilder.PXFormBuilder();
+    }
+
+    internal FormBuilderWrapper(IPatFormUtil patFormUtil) : this()
+    {
+        this.patFormUtil = new PatFormUtil(patFormUtil);
+    }
 
     internal static IFormBuilderWrapper Create()
     {
@@ -47,5 +57,10 @@ internal partial class FormBuilderWrapper : IFormBuilderWrapper
     public void ShowWindow()
     {
         instance.FormBuilderDlg.ShowDialog();
+    }
+
+    public void Dispose()
+    {
+        instance.FormBuilderDlg.Dispose();
     }
 }

@@ -1,9 +1,19 @@
 using System;
 
-internal partial class FormEditorWrapper : IFormEditorWrapper
+internal partial class FormEditorWrapper : IFormEditorWrapper, IDisposable
 {
     private FormBuilder.PXFormEditor instance;
     private SurveyServiceInterface surveyServiceInterface;
+
+    internal FormEditorWrapper()
+    {
+        instance = new FormBuilder.PXFormEditor();
+    }
+
+    internal FormEditorWrapper(ISurveyServiceInterface surveyServiceInterface) : this()
+    {
+        this.surveyServiceInterface = new SurveyServiceInterface(surveyServiceInterface);
+    }
 
     internal static IFormEditorWrapper Create()
     {
@@ -42,5 +52,10 @@ internal partial class FormEditorWrapper : IFormEditorWrapper
     public void ShowAsIndependantWindow()
     {
         instance.FormEditorDlg.Show();
+    }
+
+    public void Dispose()
+    {
+        instance.FormEditorDlg.Dispose();
     }
 }

@@ -1,9 +1,19 @@
 using System;
 
-internal partial class FormHistoryWrapper : IFormHistoryWrapper
+internal partial class FormHistoryWrapper : IFormHistoryWrapper, IDisposable
 {
     private FormBuilder.PXFormHistory instance;
     private PatFormUtil patFormUtil;
+
+    internal FormHistoryWrapper()
+    {
+        instance = new FormBuilder.PXFormHistory();
+    }
+
+    internal FormHistoryWrapper(IPatFormUtil patFormUtil) : this()
+    {
+        this.patFormUtil = new PatFormUtil(patFormUtil);
+    }
 
     internal static IFormHistoryWrapper Create()
     {
@@ -42,5 +52,10 @@ internal partial class FormHistoryWrapper : IFormHistoryWrapper
     public void ShowWindow()
     {
         instance.FormHistoryDlg.ShowDialog();
+    }
+
+    public void Dispose()
+    {
+        instance.FormHistoryDlg.Dispose();
     }
 }

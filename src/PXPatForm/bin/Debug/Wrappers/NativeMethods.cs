@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Text;
 
 internal static unsafe partial class NativeMethods
 {
@@ -53,5 +54,24 @@ internal static unsafe partial class NativeMethods
     {
         IntPtr buffer = Marshal.StringToCoTaskMemAnsi(text);
         return (sbyte*)buffer.ToPointer();
+    }
+
+    internal static byte[] ToByteArray(string data, int length)
+    {
+        byte[] bytes = Encoding.Default.GetBytes(data);
+        Array.Resize(ref bytes, length);
+        return bytes;
+    }
+
+    internal static WPFControls.Models.DTFont ToDTFont(IntPtr font)
+    {
+        tagLOGFONTA logFont = new tagLOGFONTA();
+        GetObjectA(font.ToPointer(), sizeof(tagLOGFONTA), &logFont);
+        WPFControls.Models.DTFont result = new WPFControls.Models.DTFont();
+        result.FaceName = ToManagedString(logFont.lfFaceName);
+        result.Height = logFont.lfHeight;
+        result.Weight = logFont.lfWeight;
+        result.Italic = logFont.lfItalic != 0;
+        return result;
     }
 }

@@ -1,10 +1,17 @@
 using System;
 
-internal partial class PxSigPadWrapper : IPxSigPadWrapper
+internal partial class PxSigPadWrapper : IPxSigPadWrapper, IDisposable
 {
     private PxSignature.PxSigFormClass instance;
     private PxSigPadCallbacks callbacks;
     private IPxSigPadCallbacks parent;
+
+    internal PxSigPadWrapper(IPxSigPadCallbacks parent)
+    {
+        this.parent = parent;
+        callbacks = new PxSigPadCallbacks(parent);
+        instance = new PxSignature.PxSigFormClass();
+    }
 
     internal static IPxSigPadWrapper Create(IPxSigPadCallbacks parent)
     {
@@ -38,5 +45,10 @@ internal partial class PxSigPadWrapper : IPxSigPadWrapper
     public void ShowAsIndependantWindow()
     {
         instance.SigFormDlg.Show();
+    }
+
+    public void Dispose()
+    {
+        instance.SigFormDlg.Dispose();
     }
 }

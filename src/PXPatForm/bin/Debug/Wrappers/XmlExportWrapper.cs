@@ -4,6 +4,16 @@ internal partial class XmlExportWrapper : IXmlExportWrapper
 {
     private XmlExport.CXmlExport instance;
 
+    internal XmlExportWrapper()
+    {
+        instance = new XmlExport.CXmlExport();
+    }
+
+    internal XmlExportWrapper(string errorLogFile)
+    {
+        instance = new XmlExport.CXmlExport(errorLogFile);
+    }
+
     internal static IXmlExportWrapper Create()
     {
         return new XmlExportWrapper();
