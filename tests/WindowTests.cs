@@ -19,8 +19,9 @@ public class WindowTests : IConfigEditorCallbacks, IPxSigPadCallbacks, IPatFormU
         timer.Tick += (sender, e) =>
         {
             timer.Stop();
-            shown = OpenForm(caption).Controls[0].Text;
-            OpenForm(caption).Close();
+            Form dialog = OpenForm(caption);
+            shown = dialog.Controls[0].Text;
+            dialog.Close();
         };
         timer.Start();
         show();
